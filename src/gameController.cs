@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using CodeStage.AntiCheat.ObscuredTypes;
 using System.Collections.Generic;
-using PowerTools;
 using UnityEngine.UI;
 using System;
 /// <summary>

@@ -92,6 +92,7 @@ public partial class specialTypeMonsterController : MonoBehaviour {
 	/// leftover movement.
 	/// </summary>
 	public void startLevel (int level, EnergyTimer tr) {
+		bgMusicController.instance.playBGMusic (level, false);
 		DOTween.KillAll ();
 		//which monster should appear
 		currentMonsterIndex = (level - 1) / 3;

@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// The play area for the monsters in world coordinates, taken from the main camera's viewport:
+/// between midLeftX and midRightX, and between downY, above the keyboard, and upY.
+/// </summary>
+public class PositionModel : MonoBehaviour {
+
+	public float downY;
+	public float upY;
+	public float midLeftX;
+	public float midRightX;
+	public float midX;
+	public float midY;
+
+	//viewport fractions of the area's edges
+	public float leftViewport = 0.2f;
+	public float rightViewport = 0.8f;
+	public float upViewport = 0.8f;
+	public float downViewport = 0.45f;
+
+	//instance 
+	private static PositionModel _instance;
+
+	public static PositionModel instance {
+		get {
+			if (_instance == null) {
+				_instance = FindObjectOfType<PositionModel> ();
+			}
+			return _instance;
+		}
+	}
+
+	void Awake () {
+		midLeftX = Camera.main.ViewportToWorldPoint (new Vector3 (leftViewport, 0, 0)).x;
+		midRightX = Camera.main.ViewportToWorldPoint (new Vector3 (rightViewport, 0, 0)).x;
+		midX = (midLeftX + midRightX) / 2;
+		upY = Camera.main.ViewportToWorldPoint (new Vector3 (0, upViewport, 0)).y;
+		setDownY (downViewport);
+	}
+
+	/// <summary>
+	/// Moves the lower edge to a viewport fraction, such as the top of the keyboard.
+	/// </summary>
+	public void setDownY (float viewportY) {
+		downY = Camera.main.ViewportToWorldPoint (new Vector3 (0, viewportY, 0)).y;
+		midY = (downY + upY) / 2;
+	}
+}
