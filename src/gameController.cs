@@ -371,8 +371,8 @@ public class gameController : MonoBehaviour
         totalTime = timer.playDuration;
         // Characters per minute; for example, 120 correct characters in 90 s gives 120 / 1.5 = 80.
         cpm = totalCharacter / (totalTime / 60);
-        // If no characters were typed, this is 0/0 and the result is NaN rather than 0.
-        float accuracy = (totalCharacter - wrongCharacter) / totalCharacter;
+        // Guards against dividing by zero when no correct character was typed, as levelGameController does.
+        float accuracy = totalCharacter == 0 ? 0 : (totalCharacter - wrongCharacter) / totalCharacter;
         if (accuracy < 0)
         {
             accuracy = 0;
