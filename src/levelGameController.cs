@@ -775,6 +775,9 @@ public class levelGameController : MonoBehaviour
 						specialTypeMonsterController.instance.resume();
 				}
 
+				// gameOver hid the keyboard; it is shown again as resume does.
+				triggerKeyboard();
+
 				isGameOver = false;
 				isPausing = false;
 
