@@ -273,6 +273,8 @@ public class levelGameController : MonoBehaviour
 				}
 
 				clearKeyboard ();
+				// The pause menu and gameOver hide the keyboard.
+				triggerKeyboard ();
 
 				StartCoroutine (startNewGame ());
 		}
