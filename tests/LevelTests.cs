@@ -1,0 +1,212 @@
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using CodeStage.AntiCheat.ObscuredTypes;
+using UnityEngine.Advertisements;
+using Xunit;
+
+public class LevelTests
+{
+    static float[] SpriteAt(string look, string name)
+    {
+        var m = Regex.Match(look, "sprite " + Regex.Escape(name) + @" at \((-?[\d.]+), (-?[\d.]+)\)");
+        Assert.True(m.Success, name + " is not in sight");
+        return new[] { float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) };
+    }
+
+    static char WrongKey(string word) => word[0] == 'q' ? 'z' : 'q';
+
+    [Fact]
+    public void NormalLevel_TypedWordsDefeatMonstersAndWrongKeysCostEnergy()
+    {
+        using var game = new Game("game");
+        game.Do(":wait 3.6");
+        string key = game.MonsterWordKey;
+        string word = game.Word;
+        Assert.Equal("30/30", game.Shown("energy"));
+        game.Do(WrongKey(word).ToString());
+        Assert.StartsWith("<color=#e83929>" + word[0] + "</color>", game.Shown(key));
+        Assert.Equal("29/30", game.Shown("energy"));
+        game.Do(word);
+        Assert.Equal("6/7", game.Shown("monsterHp"));
+        Assert.Equal("30/30", game.Shown("energy"));
+        Assert.NotNull(game.WaitForWord());
+        game.PlayLevel();
+        Assert.Equal("Level\\n2", game.Shown("level"));
+    }
+
+    [Fact]
+    public void SpecialLevel_TheMonsterMovesWithinThePlayAreaAndSevenWordsEndIt()
+    {
+        using var game = new Game("game");
+        game.Do(":wait 3.6");
+        game.PlayLevel();
+        game.WaitForWord();
+        string start = game.log.Length.ToString();
+        var model = PositionModel.instance;
+        var first = SpriteAt(game.Do(":look"), "specialMonster0(Clone)");
+        game.Do(":wait 1");
+        var later = SpriteAt(game.Do(":look"), "specialMonster0(Clone)");
+        Assert.True(later[0] > first[0], "LeftRight moves right");
+        Assert.Equal(first[1], later[1]);
+        Assert.InRange(first[1], model.downY - 0.01f, model.upY + 0.01f);
+        Assert.InRange(later[0], model.midLeftX - 0.01f, model.midRightX + 0.01f);
+        Assert.Contains("music: type2_0", game.log);
+        game.TypeWord();
+        Assert.Equal("6/7", game.Shown("monsterHp"));
+        game.PlayLevel();
+        Assert.Equal("Level\\n3", game.Shown("level"));
+    }
+
+    [Fact]
+    public void BossLevel_WordsDamageTyposHealAndAtHalfHealthItTurns()
+    {
+        using var game = new Game("game");
+        game.Do(":wait 3.6");
+        game.PlayTo(3);
+        string word = game.WaitForWord();
+        game.Do(WrongKey(word).ToString());
+        Assert.Equal("30/30", game.Shown("monsterHp"));
+        game.Do(word);
+        Assert.Equal((30 - word.Length) + "/30", game.Shown("monsterHp"));
+        game.Do(WrongKey(game.WaitForWord()).ToString());
+        Assert.Equal((31 - word.Length) + "/30", game.Shown("monsterHp"));
+
+        while (game.Shown("skill") == null) game.TypeWord();
+        Assert.Equal("Bang!", game.Shown("skill"));
+        Assert.EndsWith("!", game.WaitForWord());
+        Assert.Matches("sound: henshin\n(.|\n)*music: type4_0\n", game.log);
+        game.PlayLevel();
+        Assert.Equal("Level\\n4", game.Shown("level"));
+        Assert.Null(game.Shown("skill"));
+    }
+
+    [Fact]
+    public void PauseResumeBackgroundRestartAndHome()
+    {
+        using var game = new Game("game");
+        game.Do(":wait 3.6");
+        game.PlayLevel();
+        game.Do(":wait 2");
+        game.Do(":click menu");
+        Assert.Contains("button resume", game.Do(":look"));
+        string energy = game.Shown("energy");
+        game.Do(":wait 3");
+        Assert.Equal(energy, game.Shown("energy"));
+        Assert.Contains("the keyboard is hidden", game.Do("a"));
+        game.Do(":click resume");
+        game.Do(":wait 3");
+        Assert.NotEqual(energy, game.Shown("energy"));
+        game.TypeWord();
+        Assert.Equal("6/7", game.Shown("monsterHp"));
+
+        game.Do(":background");
+        Assert.Contains("button resume", game.Do(":look"));
+        game.Do(":foreground");
+        Assert.Contains("button resume", game.Do(":look"));
+
+        game.Do(":click restart");
+        Assert.Equal("Level\\n1", game.Shown("level"));
+        game.Do(":wait 3.6");
+        Assert.Equal("7/7", game.Shown("monsterHp"));
+        game.TypeWord();
+        Assert.Equal("6/7", game.Shown("monsterHp"));
+
+        game.Do(":click menu");
+        Assert.Contains("scene: menu", game.Do(":click home"));
+    }
+
+    [Fact]
+    public void GameOver_ShowsResultsSavesTheRecordAndOffersOneVideoContinue()
+    {
+        using var game = new Game("game");
+        game.Do(":wait 3.6");
+        game.TypeWord();
+        Assert.Matches(@"^Speed:[\d.]+ CPM\\nAccuracy: 100%\\nLevel: 1$", game.WaitForGameOver());
+        Assert.Contains("analytics: Level1 level=1", game.log);
+        Assert.True(ObscuredPrefs.GetFloat("bestRecord") > 0);
+        Assert.Equal(1, ObscuredPrefs.GetInt("highestLevel"));
+
+        Advertisement.result = ShowResult.Skipped;
+        game.Do(":click video");
+        Assert.Contains("button video", game.Do(":look"));
+        Assert.Null(game.Shown("countDown"));
+
+        Advertisement.result = ShowResult.Finished;
+        game.Do(":click video");
+        Assert.Equal("3", game.Shown("countDown"));
+        Assert.Equal("30/30", game.Shown("energy"));
+        game.Do(":wait 1");
+        Assert.Equal("2", game.Shown("countDown"));
+        game.Do(":wait 1");
+        Assert.Equal("1", game.Shown("countDown"));
+        game.Do(":wait 1");
+        Assert.Null(game.Shown("countDown"));
+        game.TypeWord();
+        Assert.Equal("5/7", game.Shown("monsterHp"));
+
+        game.WaitForGameOver();
+        Assert.DoesNotContain("button video", game.Do(":look"));
+    }
+
+    [Fact]
+    public void GameOverWithNothingTypedShowsZeroAccuracy()
+    {
+        using var game = new Game("game");
+        Assert.Equal("Speed:0 CPM\\nAccuracy: 0%\\nLevel: 1", game.WaitForGameOver());
+    }
+
+    [Fact]
+    public void GameClear_AfterTheLastLevelSavesTheFlagOnce()
+    {
+        using var game = new Game("game");
+        game.Do(":wait 3.6");
+        while (game.Shown("popupMenu/gameClear") == null) game.PlayLevel();
+        Assert.Matches(@"^Speed:[\d.]+ CPM\\nAccuracy: 100%\\nLevel: 33$", game.Shown("popupMenu/result"));
+        Assert.Contains("analytics: GameCleared firstTime=1", game.log);
+        Assert.Equal(1, ObscuredPrefs.GetInt("isGameCleared"));
+        Assert.Equal(33, ObscuredPrefs.GetInt("highestLevel"));
+
+        game.Do(":click restart");
+        game.Do(":wait 3.6");
+        while (game.Shown("popupMenu/gameClear") == null) game.PlayLevel();
+        Assert.Contains("analytics: GameCleared firstTime=0", game.log);
+    }
+
+    [Fact]
+    public void MusicFollowsTheLevelAndPooledEffectsHideAndAreReused()
+    {
+        using var game = new Game("game");
+        game.Do(":wait 3.6");
+        game.TypeWord();
+        Assert.Contains(StandIn.Engine.loaded, o => o.name == "BG_A2(Clone)" && o.activeSelf);
+        game.Do(":wait 0.5");
+        Assert.DoesNotContain(StandIn.Engine.loaded, o => o.name == "BG_A2(Clone)" && o.activeSelf);
+        game.PlayTo(4);
+        game.WaitForWord();
+        Assert.Single(StandIn.Engine.loaded, o => o.name == "BG_A2(Clone)");
+        Assert.InRange(StandIn.Engine.loaded.Count(o => o.name.StartsWith("boomFx_")), 1, 3);
+        var music = Regex.Matches(game.log, "music: (.*)\n").Select(m => m.Groups[1].Value);
+        Assert.Equal(new[] { "normalType_0", "type2_0", "type3_0", "type4_0", "normalType_1" }, music);
+    }
+
+    [Fact]
+    public void UntypedMonstersComeBackWithANewWordAtTheirStart()
+    {
+        using var game = new Game("game");
+        game.Do(":wait 3.6");
+        var spawn = SpriteAt(game.Do(":look"), "firstMonster0(Clone)");
+        game.Do(":wait 6.1");
+        Assert.True(SpriteAt(game.Do(":look"), "firstMonster0(Clone)")[0] > spawn[0] - 0.5f, "back at the spawn position");
+        Assert.Equal("7/7", game.Shown("monsterHp"));
+
+        game.PlayLevel();
+        game.WaitForWord();
+        var start = SpriteAt(game.Do(":look"), "specialMonster0(Clone)");
+        game.Do(":wait 5.5");
+        Assert.True(SpriteAt(game.Do(":look"), "specialMonster0(Clone)")[0] > start[0] + 2);
+        game.Do(":wait 0.6");
+        Assert.True(SpriteAt(game.Do(":look"), "specialMonster0(Clone)")[0] < start[0] + 0.5f);
+        Assert.Equal("7/7", game.Shown("monsterHp"));
+    }
+}
