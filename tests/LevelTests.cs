@@ -58,6 +58,55 @@ public class LevelTests
         Assert.Equal("Level\\n3", game.Shown("level"));
     }
 
+    /// <summary>x, y, rotation x, y, z, scale x, and the word's alpha of the special monster in sight.</summary>
+    static float[] SpecialMonster(Game game)
+    {
+        string look = game.Do(":look");
+        var sprite = Regex.Match(look, @"sprite specialMonster\d+\(Clone\) at \((\S+), (\S+)\) rotation \((\d+), (\d+), (\d+)\) scale \((\S+),");
+        var alpha = Regex.Match(look, @"specialMonster\d+\(Clone\)/Canvas/word = .*\(alpha (\S+)\)");
+        return sprite.Groups.Values.Skip(1).Select(g => g.Value).Append(alpha.Success ? alpha.Groups[1].Value : "1")
+            .Select(v => float.Parse(v.TrimEnd(')'), CultureInfo.InvariantCulture)).ToArray();
+    }
+
+    [Fact]
+    public void SpecialLevels_EachTypeMovesAsNamedWithinThePlayArea()
+    {
+        const int x = 0, y = 1, rx = 2, ry = 3, rz = 4, scale = 5, alpha = 6;
+        // For each special level in turn: what changes over 2.3 s; the rest stays.
+        var changes = new[]
+        {
+            new[] { x }, new[] { rz }, new[] { x, alpha }, new[] { y }, new[] { rz, scale }, new[] { x, ry },
+            new[] { y, rx }, new[] { y, rz }, new[] { x, rz, alpha }, new[] { x, y }, new[] { x, y },
+        };
+        using var game = new Game("game");
+        game.Do(":wait 3.6");
+        var model = PositionModel.instance;
+        foreach (var changing in changes)
+        {
+            game.PlayLevel();
+            game.WaitForWord();
+            var before = SpecialMonster(game);
+            game.Do(":wait 2.3");
+            var after = SpecialMonster(game);
+            // A random walk or jump may keep one of x and y by chance.
+            bool moved = before[x] != after[x] || before[y] != after[y];
+            bool random = changing.Contains(x) && changing.Contains(y);
+            for (int i = 0; i < 7; i++)
+            {
+                bool changed = random && i <= y ? moved : before[i] != after[i];
+                Assert.True(changing.Contains(i) == changed, $"{game.Shown("level")}: value {i} from {before[i]} to {after[i]}");
+            }
+            foreach (var at in new[] { before, after })
+            {
+                Assert.InRange(at[x], model.midLeftX - 0.01f, model.midRightX + 0.01f);
+                Assert.InRange(at[y], model.downY - 0.01f, model.upY + 0.01f);
+            }
+            game.PlayLevel();
+            game.PlayLevel();
+        }
+        Assert.NotNull(game.Shown("popupMenu/gameClear"));
+    }
+
     [Fact]
     public void BossLevel_WordsDamageTyposHealAndAtHalfHealthItTurns()
     {
