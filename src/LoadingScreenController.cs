@@ -9,8 +9,6 @@ public class LoadingScreenController : MonoBehaviour {
 
 	public Canvas loadingScreen;
 
-	public string playSceneName = "game";
-
 	private static LoadingScreenController _instance;
 
 	void Awake () {
@@ -24,7 +22,7 @@ public class LoadingScreenController : MonoBehaviour {
 	}
 
 	IEnumerator asyncLoadPlayScene () {
-		AsyncOperation async = Application.LoadLevelAsync (playSceneName);
+		AsyncOperation async = Application.LoadLevelAsync ("game");
 		yield return async;
 	}
 

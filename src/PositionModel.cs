@@ -13,12 +13,6 @@ public class PositionModel : MonoBehaviour {
 	public float midX;
 	public float midY;
 
-	//viewport fractions of the area's edges
-	public float leftViewport = 0.2f;
-	public float rightViewport = 0.8f;
-	public float upViewport = 0.8f;
-	public float downViewport = 0.45f;
-
 	//instance 
 	private static PositionModel _instance;
 
@@ -31,12 +25,16 @@ public class PositionModel : MonoBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// The area spans the middle 60% of the screen's width and reaches up to 80% of its height; its
+	/// lower edge starts at 45%, where the keyboard is assumed to end.
+	/// </summary>
 	void Awake () {
-		midLeftX = Camera.main.ViewportToWorldPoint (new Vector3 (leftViewport, 0, 0)).x;
-		midRightX = Camera.main.ViewportToWorldPoint (new Vector3 (rightViewport, 0, 0)).x;
+		midLeftX = Camera.main.ViewportToWorldPoint (new Vector3 (0.2f, 0, 0)).x;
+		midRightX = Camera.main.ViewportToWorldPoint (new Vector3 (0.8f, 0, 0)).x;
 		midX = (midLeftX + midRightX) / 2;
-		upY = Camera.main.ViewportToWorldPoint (new Vector3 (0, upViewport, 0)).y;
-		setDownY (downViewport);
+		upY = Camera.main.ViewportToWorldPoint (new Vector3 (0, 0.8f, 0)).y;
+		setDownY (0.45f);
 	}
 
 	/// <summary>
