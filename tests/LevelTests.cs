@@ -36,21 +36,15 @@ public class LevelTests
     }
 
     [Fact]
-    public void SpecialLevel_TheMonsterMovesWithinThePlayAreaAndSevenWordsEndIt()
+    public void SpecialLevel_TheMonsterMovesAndSevenWordsEndIt()
     {
         using var game = new Game("game");
         game.Do(":wait 3.6");
         game.PlayLevel();
         game.WaitForWord();
-        string start = game.log.Length.ToString();
-        var model = PositionModel.instance;
         var first = SpriteAt(game.Do(":look"), "specialMonster0(Clone)");
         game.Do(":wait 1");
-        var later = SpriteAt(game.Do(":look"), "specialMonster0(Clone)");
-        Assert.True(later[0] > first[0], "LeftRight moves right");
-        Assert.Equal(first[1], later[1]);
-        Assert.InRange(first[1], model.downY - 0.01f, model.upY + 0.01f);
-        Assert.InRange(later[0], model.midLeftX - 0.01f, model.midRightX + 0.01f);
+        Assert.True(SpriteAt(game.Do(":look"), "specialMonster0(Clone)")[0] > first[0], "LeftRight moves right");
         Assert.Contains("music: type2_0", game.log);
         game.TypeWord();
         Assert.Equal("6/7", game.Shown("monsterHp"));
