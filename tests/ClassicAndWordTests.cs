@@ -10,11 +10,11 @@ public class ClassicAndWordTests
         using var game = new Game("classic");
         game.Do(":wait 3.6");
         Assert.Equal("20/20", Game.Text("monsterHealth"));
-        string word = game.TypeWord() == null ? null : Game.Text("monsterHealth");
-        int health = int.Parse(word.Split('/')[0]);
-        Assert.True(health < 20);
-        string next = game.WaitForWord();
-        game.Do(next[0] == 'q' ? "z" : "q");
+        string word = game.WaitForWord();
+        game.Do(word);
+        int health = 20 - word.Length;
+        Assert.Equal(health + "/20", Game.Text("monsterHealth"));
+        game.Do(Game.WrongKey(game.WaitForWord()));
         Assert.Equal((health + 1) + "/20", Game.Text("monsterHealth"));
         Assert.Equal("26/30", game.Shown("energy"));
 

@@ -40,6 +40,9 @@ public sealed class Game : IDisposable
     public string Word => host.Shown.Where(p => p.Key.EndsWith("word")).Select(p => Regex.Replace(p.Value, "<color=#e83929>(.*?)</color>", "$1"))
         .FirstOrDefault(w => !w.Contains('<'));
 
+    /// <summary>A key that is not the word's first letter.</summary>
+    public static string WrongKey(string word) => word[0] == 'q' ? "z" : "q";
+
     public string MonsterWordKey => host.Shown.Keys.FirstOrDefault(k => k.EndsWith("Canvas/word"));
 
     /// <summary>Reads any text of the scene by name, shown or not.</summary>

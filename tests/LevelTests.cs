@@ -14,8 +14,6 @@ public class LevelTests
         return new[] { float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) };
     }
 
-    static char WrongKey(string word) => word[0] == 'q' ? 'z' : 'q';
-
     [Fact]
     public void NormalLevel_TypedWordsDefeatMonstersAndWrongKeysCostEnergy()
     {
@@ -24,7 +22,7 @@ public class LevelTests
         string key = game.MonsterWordKey;
         string word = game.Word;
         Assert.Equal("30/30", game.Shown("energy"));
-        game.Do(WrongKey(word).ToString());
+        game.Do(Game.WrongKey(word));
         Assert.StartsWith("<color=#e83929>" + word[0] + "</color>", game.Shown(key));
         Assert.Equal("29/30", game.Shown("energy"));
         game.Do(word);
@@ -108,11 +106,11 @@ public class LevelTests
         game.Do(":wait 3.6");
         game.PlayTo(3);
         string word = game.WaitForWord();
-        game.Do(WrongKey(word).ToString());
+        game.Do(Game.WrongKey(word));
         Assert.Equal("30/30", game.Shown("monsterHp"));
         game.Do(word);
         Assert.Equal((30 - word.Length) + "/30", game.Shown("monsterHp"));
-        game.Do(WrongKey(game.WaitForWord()).ToString());
+        game.Do(Game.WrongKey(game.WaitForWord()));
         Assert.Equal((31 - word.Length) + "/30", game.Shown("monsterHp"));
 
         while (game.Shown("skill") == null) game.TypeWord();
