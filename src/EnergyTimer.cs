@@ -22,14 +22,15 @@ public class EnergyTimer : MonoBehaviour {
 
 	bool isRunning = false;
 
-	bool isPausing = false;
+	//each pauseTimer holds the timer until its own resumeTimer, so a menu's pause outlasts a word's wait
+	int pauses = 0;
 
 	void Awake () {
 		energy = maxEnergy;
 	}
 
 	void Update () {
-		if (!isRunning || isPausing || hasReachedZero) {
+		if (!isRunning || pauses > 0 || hasReachedZero) {
 			return;
 		}
 
@@ -39,14 +40,14 @@ public class EnergyTimer : MonoBehaviour {
 
 	public void ResetTimer () {
 		isRunning = false;
-		isPausing = false;
+		pauses = 0;
 		playDuration = 0f;
 		recoverEnergy ();
 	}
 
 	public void StartTimer () {
 		isRunning = true;
-		isPausing = false;
+		pauses = 0;
 	}
 
 	public void StopTimer () {
@@ -54,11 +55,13 @@ public class EnergyTimer : MonoBehaviour {
 	}
 
 	public void pauseTimer () {
-		isPausing = true;
+		pauses++;
 	}
 
 	public void resumeTimer () {
-		isPausing = false;
+		if (pauses > 0) {
+			pauses--;
+		}
 	}
 
 	/// <summary>

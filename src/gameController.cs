@@ -104,6 +104,9 @@ public class gameController : MonoBehaviour
     public void restart()
     {
         isGameOver = true;
+        // A word or monster change still waiting would go on into the new game.
+        StopAllCoroutines();
+        isWaiting = false;
         popupMenu.gameObject.SetActive(false);
         Destroy(currentMonster, 0);
         clearKeyboard();
@@ -114,6 +117,8 @@ public class gameController : MonoBehaviour
         isGameOver = true;
         timer.StopTimer();
         popupMenu.gameObject.SetActive(false);
+        adController.OnSuccess -= adSuccess;
+        adController.OnFail -= adFail;
         Application.LoadLevel("menu");
     }
     public void showMenu()

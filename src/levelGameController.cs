@@ -257,6 +257,9 @@ public class levelGameController : MonoBehaviour
 		public void restart()
 		{
 				isGameOver = true;
+				// A level change still waiting would go on into the new game.
+				StopAllCoroutines();
+				isWaiting = false;
 
 				popupMenu.gameObject.SetActive(false);
 
@@ -269,6 +272,7 @@ public class levelGameController : MonoBehaviour
 				} else if (mode == 1) {
 						specialTypeMonsterController.instance.destroyMonsterObject ();
 				} else if (mode == 2) {
+						bossTypeMonsterController.instance.StopAllCoroutines ();
 						bossTypeMonsterController.instance.clearBossLevel ();
 				}
 

@@ -12,8 +12,7 @@ public class linkController : MonoBehaviour {
 	}
 
 	public void feedback() {
-		// The subject's brackets and spaces are not URL-escaped here, unlike
-		// menuController.feedback.
-		Application.OpenURL("mailto:feedback@typinggame.example?subject=[feedback][extreme typer]");
+		// Escaped as menuController.feedback does it, with spaces as %20.
+		Application.OpenURL("mailto:feedback@typinggame.example?subject=" + WWW.EscapeURL("[feedback][extreme typer]").Replace("+","%20"));
 	}
 }

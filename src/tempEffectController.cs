@@ -25,6 +25,11 @@ public class tempEffectController : MonoBehaviour {
 		}
 	}
 
+	// Deactivation stops the countdown, so the next activation starts a new one.
+	void OnDisable () {
+		isDisappearing = false;
+	}
+
 	IEnumerator disappear () {
 		yield return new WaitForSeconds (waitSeconds);
 		this.gameObject.SetActive (false);

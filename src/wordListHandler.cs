@@ -11,7 +11,7 @@ public class wordListHandler : MonoBehaviour
     /// Both word getters write this just before they return. The field is static and shared, so the
     /// last call wins, and callers should read it right after taking a word. After
     /// getRandomSkilledWord it holds the case number 1 to 11, or 12 for a plain word. After
-    /// getSkilledWord it holds the levelWordIndex row.
+    /// getSkilledWord it holds the case applied, the levelWordIndex row plus one.
     /// </summary>
     public static int currentSkill;//0:no skill  1:bang skill
     /// <summary>
@@ -1111,9 +1111,8 @@ public class wordListHandler : MonoBehaviour
         // {20,210} and then case 3, the echo.
         int skill = currentLevel / 3;
 
-        // This is written before the word is built, so it holds the row number. The case actually
-        // applied is one higher.
-        currentSkill = skill;
+        // This is written before the word is built, and holds the case applied, one past the row.
+        currentSkill = skill + 1;
         // The row number picks an entry of levelWordIndex, and its two numbers go straight into
         // Random.Range as an inclusive start and an exclusive end. Row 32 is the last, so
         // currentLevel must stay between 0 and 98; from 99 on the row index runs past the table

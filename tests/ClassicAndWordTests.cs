@@ -9,9 +9,22 @@ public class ClassicAndWordTests
     {
         using var game = new Game("classic");
         game.Do(":wait 3.6");
+        // A restart while the defeated monster changes starts over at level 1 with one monster.
+        while (!game.log.Contains("sound: vanished")) game.TypeWord();
+        game.Do(":click menu");
+        game.Do(":click restart");
+        game.Do(":wait 4");
+        Assert.Equal("Level\\n1", game.Shown("level"));
+        Assert.Single(StandIn.Engine.loaded, o => o.name == "firstMonster0(Clone)" && o.activeSelf);
+
         Assert.Equal("20/20", Game.Text("monsterHealth"));
         string word = game.WaitForWord();
         game.Do(word);
+        // The word change's wait does not end a pause begun during it.
+        game.Do(":click menu");
+        game.Do(":wait 2");
+        Assert.Equal("30/30", game.Shown("energy"));
+        game.Do(":click resume");
         int health = 20 - word.Length;
         Assert.Equal(health + "/20", Game.Text("monsterHealth"));
         game.Do(Game.WrongKey(game.WaitForWord()));
@@ -25,6 +38,13 @@ public class ClassicAndWordTests
         var result = Regex.Match(game.WaitForGameOver(), @"^Speed:[\d.]+ CPM\\nAccuracy: ([\d.]+)%$");
         Assert.True(result.Success);
         Assert.InRange(float.Parse(result.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 90, 99.99f);
+
+        // Once home, this game no longer answers the level game's video continue.
+        game.Do(":click home");
+        game.Do(":click play");
+        game.Do(":wait 1");
+        game.WaitForGameOver();
+        Assert.DoesNotContain("music:", game.Do(":click video"));
     }
 
     [Fact]
@@ -48,7 +68,7 @@ public class ClassicAndWordTests
             string word = wordListHandler.getSkilledWord(row * 3 + 2);
             Assert.Matches(shapes[row].pattern, word);
             Assert.Equal(shapes[row].name, wordListHandler.currentSkillName);
-            Assert.Equal(row, wordListHandler.currentSkill);
+            Assert.Equal(row + 1, wordListHandler.currentSkill);
         }
         string reversed = wordListHandler.getSkilledWord(18);
         Assert.Contains(new string(reversed.Reverse().ToArray()), wordListHandler.strings);

@@ -128,7 +128,7 @@ public class LevelTests
         using var game = new Game("game");
         game.Do(":wait 3.6");
         game.PlayLevel();
-        game.Do(":wait 2");
+        // Paused while the level changes.
         game.Do(":click menu");
         Assert.Contains("button resume", game.Do(":look"));
         string energy = game.Shown("energy");
@@ -152,6 +152,21 @@ public class LevelTests
         Assert.Equal("7/7", game.Shown("monsterHp"));
         game.TypeWord();
         Assert.Equal("6/7", game.Shown("monsterHp"));
+
+        // Restarts while the level changes, or while the boss turns, leave nothing of it in the new game.
+        game.PlayLevel();
+        game.Do(":click menu");
+        game.Do(":click restart");
+        game.Do(":wait 4");
+        Assert.Equal("Level\\n1", game.Shown("level"));
+        Assert.DoesNotContain("specialMonster", game.Do(":look"));
+        game.PlayTo(3);
+        game.WaitForWord();
+        while (2 * int.Parse(game.Shown("monsterHp").Split('/')[0]) > 30) game.TypeWord();
+        game.Do(":click menu");
+        string restarted = game.Do(":click restart") + game.Do(":wait 4");
+        Assert.DoesNotContain("music: type4", restarted);
+        Assert.Null(game.Shown("skill"));
 
         game.Do(":click menu");
         Assert.Contains("scene: menu", game.Do(":click home"));
@@ -223,6 +238,14 @@ public class LevelTests
         Assert.Contains(StandIn.Engine.loaded, o => o.name == "BG_A2(Clone)" && o.activeSelf);
         game.Do(":wait 0.5");
         Assert.DoesNotContain(StandIn.Engine.loaded, o => o.name == "BG_A2(Clone)" && o.activeSelf);
+        // One taken out of play before it hid itself hides again when it comes back.
+        game.TypeWord();
+        var effect = StandIn.Engine.loaded.First(o => o.name == "BG_A2(Clone)");
+        effect.SetActive(false);
+        game.Do(":wait 0.1");
+        effect.SetActive(true);
+        game.Do(":wait 0.5");
+        Assert.False(effect.activeSelf);
         game.PlayTo(4);
         game.WaitForWord();
         Assert.Single(StandIn.Engine.loaded, o => o.name == "BG_A2(Clone)");

@@ -107,8 +107,8 @@ public class MenuTests
     public void BothFeedbackButtonsOpenTheMailLink()
     {
         using var game = new Game();
-        Assert.Contains("open url: mailto:feedback@typinggame.example?subject=%5bfeedback%5d%5bextreme%20typer%5d\n", game.Do(":click feedback"));
-        Assert.Contains("open url: mailto:feedback@typinggame.example?subject=[feedback][extreme typer]\n", game.Do(":click link"));
+        foreach (var button in new[] { ":click feedback", ":click link" })
+            Assert.Contains("open url: mailto:feedback@typinggame.example?subject=%5bfeedback%5d%5bextreme%20typer%5d\n", game.Do(button));
     }
 
     [Fact]
