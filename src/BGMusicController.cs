@@ -13,7 +13,7 @@ public class bgMusicController : MonoBehaviour {
 		get
 		{
 			if (_instance == null)
-				_instance = FindObjectOfType<bgMusicController>()as bgMusicController;
+				_instance = FindObjectOfType<bgMusicController>();
 			return _instance;
 		}
 

@@ -17,7 +17,7 @@ public class adController : MonoBehaviour
             // exist or the first one found wins.
             if (_instance == null)
             {
-                _instance = FindObjectOfType<adController>() as adController;
+                _instance = FindObjectOfType<adController>();
             }
             return _instance;
         }

@@ -17,7 +17,7 @@ public class bossTypeMonsterController : MonoBehaviour {
 		get
 		{
 			if (_instance == null)
-				_instance = FindObjectOfType<bossTypeMonsterController>()as bossTypeMonsterController;
+				_instance = FindObjectOfType<bossTypeMonsterController>();
 			return _instance;
 		}
 

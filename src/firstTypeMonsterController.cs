@@ -16,7 +16,7 @@ public class firstTypeMonsterController : MonoBehaviour {
 		get
 		{
 			if (_instance == null)
-				_instance = FindObjectOfType<firstTypeMonsterController>()as firstTypeMonsterController;
+				_instance = FindObjectOfType<firstTypeMonsterController>();
 			return _instance;
 		}
 

@@ -290,7 +290,7 @@ public class gameController : MonoBehaviour
         setRandomWord();
         yield return new WaitForSeconds(0.8f);
         levelTextItem.text = "Level\n"+(currentLevel+1);
-        currentMonster = (GameObject)Instantiate(monsters[0], monsterPosition.position, Quaternion.identity);
+        currentMonster = Instantiate(monsters[0], monsterPosition.position, Quaternion.identity);
         monsterAnimator = currentMonster.GetComponent<Animator>();
         monsterHealthTextItem.text = monsterCurrentHealth + "/" + monsterTotalHealth;
         monsterHpBar.valueCurrent = monsterCurrentHealth;
@@ -382,8 +382,8 @@ public class gameController : MonoBehaviour
         {
             accuracy = 0;
         }
-        cpm = (float)Math.Round((double)cpm, 2);
-        accuracy = (float)Math.Round((double)(accuracy * 100), 2);
+        cpm = (float)Math.Round(cpm, 2);
+        accuracy = (float)Math.Round(accuracy * 100, 2);
         inGamePrefController.setRecord(cpm,currentLevel+1);
         timer.pauseTimer();
         resumeButton.gameObject.SetActive(false);
@@ -477,7 +477,7 @@ public class gameController : MonoBehaviour
         countDownTextItem.text = "1";
         yield return new WaitForSeconds(1);
         timer.showHealth();
-        currentMonster = (GameObject)Instantiate(monsters[0], monsterPosition.position, Quaternion.identity);
+        currentMonster = Instantiate(monsters[0], monsterPosition.position, Quaternion.identity);
         monsterAnimator = currentMonster.GetComponent<Animator>();
         countDownTextItem.gameObject.SetActive(false);
         textItem.gameObject.SetActive(true);

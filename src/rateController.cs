@@ -69,7 +69,7 @@ public class rateController : MonoBehaviour {
 
 		// Must run before hasMetCondition, which needs hasPassedAimedLevel; with aimedLevel 2, a
 		// saved highestLevel of 2 or more sets it for good.
-		checkAndSetHasPassedAimedLevel ((int)prefController.instance.highestLevel);
+		checkAndSetHasPassedAimedLevel (prefController.instance.highestLevel);
 		//check condition
 		if (hasMetCondition ()) {
 			rateCanvas.gameObject.SetActive (true);

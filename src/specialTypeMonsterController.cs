@@ -225,7 +225,7 @@ public partial class specialTypeMonsterController : MonoBehaviour {
 
 		// The prefab is instantiated once per level; later words reuse this object through
 		// generateNewMonster.
-		monster = (GameObject)Instantiate (monsters[currentMonsterIndex], tweenStartPosition, Quaternion.identity);
+		monster = Instantiate (monsters[currentMonsterIndex], tweenStartPosition, Quaternion.identity);
 
 		// get the animator and text item
 		monsterAnimator = monster.GetComponent<Animator> ();
