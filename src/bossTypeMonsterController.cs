@@ -158,7 +158,7 @@ public class bossTypeMonsterController : MonoBehaviour {
 	void setWordColorWrong(int index)
 	{
 
-		currentCharsColor[index] = "<color=#e83929>" + currentCharsColor[index].ToString() + "</color>";
+		currentCharsColor[index] = "<color=#e83929>" + currentCharsColor[index] + "</color>";
 	}
 
 	private void generateEffect()

@@ -173,7 +173,7 @@ public class firstTypeMonsterController : MonoBehaviour {
 	void setWordColorWrong(int index)
 	{
 
-		currentCharsColor[index] = "<color=#e83929>" + currentCharsColor[index].ToString() + "</color>";
+		currentCharsColor[index] = "<color=#e83929>" + currentCharsColor[index] + "</color>";
 	}
 	// 일시정시
 	public void pause()

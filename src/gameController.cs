@@ -309,13 +309,13 @@ public class gameController : MonoBehaviour
     }
     void setWordColorRight(int index)
     {
-        currentCharsColor[index] = "<color=#00a381" + ">" + currentChars[index].ToString() + "</color>";
+        currentCharsColor[index] = "<color=#00a381>" + currentChars[index].ToString() + "</color>";
     }
     void setWordColorWrong(int index)
     {
         // Wraps the already-stored text, so repeated mistakes on one letter nest colour tags; a
         // later correct key replaces it with the plain green character.
-        currentCharsColor[index] = "<color=#e83929" + ">" + currentCharsColor[index].ToString() + "</color>";
+        currentCharsColor[index] = "<color=#e83929>" + currentCharsColor[index] + "</color>";
     }
     void clearKeyboard()
     {

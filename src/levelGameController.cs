@@ -562,7 +562,7 @@ public class levelGameController : MonoBehaviour
 		}
 
 		void setWordColorWrong(int index) {
-				currentCharsColor[index] = "<color=#e83929>" + currentCharsColor[index].ToString() + "</color>";
+				currentCharsColor[index] = "<color=#e83929>" + currentCharsColor[index] + "</color>";
 		}
 
 

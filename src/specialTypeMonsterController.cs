@@ -329,7 +329,7 @@ public partial class specialTypeMonsterController : MonoBehaviour {
 
 	private void setWordColorWrong (int index) {
 		// Wraps the existing entry, so repeated mistakes on the same character nest colour tags.
-		currentCharsColor [index] = "<color=#e83929>" + currentCharsColor[index].ToString() + "</color>";
+		currentCharsColor [index] = "<color=#e83929>" + currentCharsColor[index] + "</color>";
 	}
 
 	public void pause () {
