@@ -61,11 +61,10 @@ public class gameController : MonoBehaviour
     void setupKeyMapping()
     {
         keyMap = new Dictionary<char, int>();
-        char key = 'a';
         for (int i = 0; i < 26; i++)
         {
-            // Maps 'a'..'z' to 0..25; 97 is the character code of 'a', so i = 2 gives 'c' -> 2.
-            keyMap.Add((char)(i + 97), i);
+            // Maps 'a'..'z' to 0..25, so i = 2 gives 'c' -> 2.
+            keyMap.Add((char)('a' + i), i);
         }
     }
     void Start()

@@ -127,16 +127,14 @@ public class levelGameController : MonoBehaviour
 		}
 
 		/// <summary>
-		/// Maps 'a'..'z' to 0..25 by character code (97 is 'a').
+		/// Maps 'a'..'z' to 0..25 by character code.
 		/// </summary>
 		void setupKeyMapping()
 		{
 				keyMap = new Dictionary<char, int>();
 
-				char currentChar = 'a';
-
 				for (int i = 0; i < 26; i++) {
-						keyMap.Add((char)(i + 97), i);
+						keyMap.Add((char)('a' + i), i);
 				}
 		}
 
@@ -189,8 +187,6 @@ public class levelGameController : MonoBehaviour
 				}
 
 				StartCoroutine(startNewGame());
-
-				Vector3 pos = Camera.main.WorldToViewportPoint(monsterPosition.position);
 		}
 
 		/// <summary>

@@ -1037,7 +1037,7 @@ public class wordListHandler : MonoBehaviour
                 // Range(0, 10) gives 0 to 9, always a single character, so taking the first char
                 // of its text loses nothing. For example, "cat" with position 1 and digit 7 gives
                 // "c7t".
-                tempString = ReplaceAt(word, charPosition, digitChar.ToString().ToCharArray()[0]);
+                tempString = ReplaceAt(word, charPosition, digitChar.ToString()[0]);
                 currentSkillName = "Digit";
 
                 break;
@@ -1166,8 +1166,8 @@ public class wordListHandler : MonoBehaviour
                 tempString += getWeirdString(weirdIndex);
             } else {
                 // This is always a single digit, 0 to 9.
-                int Int = UnityEngine.Random.Range(0, 10);
-                tempString += Int.ToString();
+                int digit = UnityEngine.Random.Range(0, 10);
+                tempString += digit.ToString();
             }
         }
 
