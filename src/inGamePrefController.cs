@@ -14,17 +14,17 @@ public class inGamePrefController : MonoBehaviour
     {
         // The presence of the "bestRecord" key marks that a record exists; highestLevel is assumed
         // to have been saved alongside it.
-        if (CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.HasKey("bestRecord"))
+        if (ObscuredPrefs.HasKey("bestRecord"))
         {
-            bestRecord = CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetFloat("bestRecord");
-            highestLevel = CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("highestLevel");
+            bestRecord = ObscuredPrefs.GetFloat("bestRecord");
+            highestLevel = ObscuredPrefs.GetInt("highestLevel");
             hasRecord = true;
         }
         else
         {
             hasRecord = false;
         }
-        if(CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("isGameCleared")==1)
+        if(ObscuredPrefs.GetInt("isGameCleared")==1)
         {
             isGameCleared = true;
         }
@@ -36,8 +36,8 @@ public class inGamePrefController : MonoBehaviour
     public static void setGameCleared()
     {
         isGameCleared = true;
-        CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("isGameCleared", 1);
-        CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.Save();
+        ObscuredPrefs.SetInt("isGameCleared", 1);
+        ObscuredPrefs.Save();
     }
     public static bool isBestRecord(float speed)
     {
@@ -60,15 +60,15 @@ public class inGamePrefController : MonoBehaviour
             if (speed > bestRecord)
             {
                 bestRecord = speed;
-                CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetFloat("bestRecord", speed);
-                CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.Save();
+                ObscuredPrefs.SetFloat("bestRecord", speed);
+                ObscuredPrefs.Save();
 
             }
             if (level > highestLevel)
             {
                 highestLevel = level;
-                CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("highestLevel", level);
-                CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.Save();
+                ObscuredPrefs.SetInt("highestLevel", level);
+                ObscuredPrefs.Save();
             }
 
         }
@@ -76,9 +76,9 @@ public class inGamePrefController : MonoBehaviour
         {
             bestRecord = speed;
             highestLevel = level;
-            CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetFloat("bestRecord", speed);
-            CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("highestLevel", level);
-            CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.Save();
+            ObscuredPrefs.SetFloat("bestRecord", speed);
+            ObscuredPrefs.SetInt("highestLevel", level);
+            ObscuredPrefs.Save();
             hasRecord = true;
         }
     }

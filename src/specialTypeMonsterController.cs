@@ -27,7 +27,7 @@ public partial class specialTypeMonsterController : MonoBehaviour {
 
 	private Animator monsterAnimator;
 	//word list
-	private UnityEngine.UI.Text textItem;
+	private Text textItem;
 
 	private char[] currentChars;
 
@@ -37,7 +37,7 @@ public partial class specialTypeMonsterController : MonoBehaviour {
 
 	private string currentString;
 
-	public UnityEngine.UI.Text specialTypeMonsterText;
+	public Text specialTypeMonsterText;
 	//hp of monster
 	public EnergyBar monsterHpBar;
 
@@ -229,7 +229,7 @@ public partial class specialTypeMonsterController : MonoBehaviour {
 
 		// get the animator and text item
 		monsterAnimator = monster.GetComponent<Animator> ();
-		textItem = monster.GetComponentInChildren<UnityEngine.UI.Text> ();
+		textItem = monster.GetComponentInChildren<Text> ();
 		//set the size of the text background
 		Component[] cpnts = monster.GetComponentsInChildren<Component> ();
 		Component textBgCpnt = null;
