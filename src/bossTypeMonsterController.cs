@@ -124,7 +124,7 @@ public class bossTypeMonsterController : MonoBehaviour {
 		monster = Instantiate(monsters[currentMonsterIndex],monsterSpawnPosition.position,Quaternion.identity);
 		// A quarter of the sprite height plus downY, minus 0.2, sets the monster just above the
 		// ground line.
-		monsterHeight = monster.gameObject.GetComponent<SpriteRenderer>().bounds.size.y/4;
+		monsterHeight = monster.GetComponent<SpriteRenderer>().bounds.size.y/4;
 		monster.transform.position = new Vector3 (monster.transform.position.x, PositionModel.instance.downY + monsterHeight - 0.2f, monster.transform.position.z);
 		monsterAnimator = monster.GetComponent<Animator>();
 
